@@ -1275,8 +1275,7 @@ namespace MDD_256T
             // make the frame fail the same check displayData applies.
             byte[] bytesToCalculatecrc = new byte[bytesToSend.Length - 2];
             #region CRC
-            int i;
-            for (i = 0; i < bytesToCalculatecrc.Length; i++)
+            for (int i = 0; i < bytesToCalculatecrc.Length; i++)
             {
                 bytesToCalculatecrc[i] = bytesToSend[i];
             }
