@@ -918,7 +918,6 @@ namespace MDD_256T
 
                     if (resolution >= 1000)
                     {
-                        zakresValue = A3;
                         trackBar2.Minimum = (int)(zakresValue * 0.02);
                         trackBar2.Maximum = zakresValue;
                         trackBar3.Minimum = (int)(zakresValue * 0.02);
