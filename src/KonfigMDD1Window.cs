@@ -777,7 +777,7 @@ namespace MDD_256T
                 // range.
                 if ((!DirA1CheckBox.Checked) && (!DirA2CheckBox.Checked) && (!DirA3CheckBox.Checked))
                 {
-                    trackBarA3.Maximum = (int)(MDD1_konfig1.FLASH_RANGE * multiplier);
+                    trackBarA3.Maximum = Convert.ToInt32(MDD1_konfig1.FLASH_RANGE * multiplier);
                     trackBarA2.Maximum = trackBarA3.Value;
                     trackBarA1.Maximum = trackBarA2.Value;
                 }
@@ -1148,7 +1148,7 @@ namespace MDD_256T
                 fal3 = (float)(trackBarA3.Value / multiplier);
                 // The range sent is read back from A3's maximum, not from FLASH_RANGE. After ">>"
                 // it therefore carries the sensor's range. Example: range 2.345 at ×100 gives
-                // maximum 234, sent as 2.34.
+                // maximum 235, sent as 2.35.
                 fran = (float)(trackBarA3.Maximum / multiplier);
             }
             catch { }
@@ -1305,6 +1305,7 @@ namespace MDD_256T
         {
             if (MDD1_konfig1.FLASH_MS_STATUS == 0x01)
             {
+                MDD1_konfig1.FLASH_RANGE = MDD1_konfig1.FLASH_MS_RANGE;
                 if (MDD1_konfig1.FLASH_MS_RANGE > 500)
                 {
                     multiplier = 0.1;
