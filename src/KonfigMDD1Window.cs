@@ -573,7 +573,8 @@ namespace MDD_256T
                 string a2 = "≥";
                 string a3 = "≥";
                 // The value 255 is treated as special, as the existing comment notes. All three
-                // thresholds are then shown as "≥" and their falling flags cleared.
+                // thresholds are then shown as "≥", their falling flags cleared and their boxes
+                // unticked.
                 if (bytesToDisplay[(int)TMS.FLASH_ALARM_DIR] != 255)    //Wartości specjalne
                 {
                     if ((bytesToDisplay[(int)TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM1_) == TMS._DOWN_ALARM1_)
@@ -618,6 +619,9 @@ namespace MDD_256T
                     MDD1_konfig1.FLASH_ALARM_DIR_A1_DOWN = false;
                     MDD1_konfig1.FLASH_ALARM_DIR_A2_DOWN = false;
                     MDD1_konfig1.FLASH_ALARM_DIR_A3_DOWN = false;
+                    DirA1CheckBox.Checked = false;
+                    DirA2CheckBox.Checked = false;
+                    DirA3CheckBox.Checked = false;
                 }
                 #endregion
                 #region FLASH_RANGE
@@ -879,6 +883,12 @@ namespace MDD_256T
                         b3 = "≥";
                         MDD1_konfig1.FLASH_MS_ALARM_DIR_A3_DOWN = false;
                     }
+                }
+                else
+                {
+                    MDD1_konfig1.FLASH_MS_ALARM_DIR_A1_DOWN = false;
+                    MDD1_konfig1.FLASH_MS_ALARM_DIR_A2_DOWN = false;
+                    MDD1_konfig1.FLASH_MS_ALARM_DIR_A3_DOWN = false;
                 }
                 tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_MS_RANGE + 3)];
                 tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_MS_RANGE + 2)];

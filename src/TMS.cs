@@ -222,7 +222,7 @@ namespace MDD_256T
         public static byte FLASH_TEXT_GAS_TYPE = (byte)(FLASH_TEXT_UNIT + 4);
         public static byte FLASH_HW_VERSION = (byte)(FLASH_TEXT_GAS_TYPE + 8);
         public static byte FLASH_SW_VERSION = (byte)(FLASH_HW_VERSION + 1);
-        public static byte FLASH_FREE = 50;
+        public static byte FLASH_FREE = (byte)(FLASH_SW_VERSION + 1);
         public static byte FLASH_CRC_HI = 62;
         /// <summary>
         /// High CRC at 62 and low at 63 close the first 64 bytes.

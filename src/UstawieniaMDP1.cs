@@ -464,10 +464,9 @@ namespace MDD_256T
                         A1double = (int)(A3double * 10) / 100.0;
                     }
 
-                    // From 1000 to 5000 ppm the sliders count tens of ppm to stay within a coarse
-                    // step. Example: range 2000 gives Minimum 4, Maximum 200, and A2 = 600 becomes
-                    // 60.
-                    if (A3double >= 1000 && A3double <= 5000)
+                    // From 1000 ppm up the sliders count tens of ppm to stay within a coarse step.
+                    // Example: range 2000 gives Minimum 4, Maximum 200, and A2 = 600 becomes 60.
+                    if (A3double >= 1000)
                     {
                         resolution100 = false;
                         resolution10 = false;
@@ -507,9 +506,9 @@ namespace MDD_256T
                         resolution1000 = false;
                     }
 
-                    // The ppm bands set the flags read by refreshMDP1: 100..990 is whole ppm,
-                    // 10..under 100 is tenths, and under 10 is hundredths.
-                    if (A3double >= 100 && A3double <= 990)
+                    // The ppm bands set the flags read by refreshMDP1: 100..under 1000 is whole
+                    // ppm, 10..under 100 is tenths, and under 10 is hundredths.
+                    if (A3double >= 100 && A3double < 1000)
                     {
                         resolution100 = false;
                         resolution10 = false;
@@ -525,9 +524,9 @@ namespace MDD_256T
                         resolution10 = true;
                     }//koniec przypadku 3
 
-                    // The 990 limit keeps this branch off the 1000..5000 band, where both flags
-                    // are also false.
-                    if (resolution10 == false && resolution100 == false && A3double <= 990)
+                    // The 1000 limit keeps this branch off the band of tens of ppm, where both
+                    // flags are also false.
+                    if (resolution10 == false && resolution100 == false && A3double < 1000)
                     {
                         zakresValue = (int)(A3double/10);
                         trackBar2.Minimum = (int)(A3double * 0.02);
@@ -877,8 +876,8 @@ namespace MDD_256T
                     {
                         resolution = 5;
                     }
-                    // This is checked last so that it overrides the 500 given above. In the
-                    // 1000..5000 band both other flags are false.
+                    // This is checked last so that it overrides the 500 given above. From 1000 ppm
+                    // up both other flags are false.
                     if (resolution1000 == true)
                     {
                         resolution = 2000;
@@ -947,7 +946,7 @@ namespace MDD_256T
                         }
                     }
 
-                    //przypadek 2: zakres w przedziale [100:990] ppm
+                    //przypadek 2: zakres w przedziale [100:1000) ppm
                     if (resolution > 100 && resolution < 1000) //A3double w przedziale 100-999
                     {
                         trackBar2.Minimum = (int)(zakresValue * 0.2);

@@ -37,6 +37,8 @@ namespace MDD_256T.Tests
         [InlineData("eng", "ppm", 50, 150, 500, 100, new[] { 50, 150, 500, 2, 2 })]
         [InlineData("eng", "ppm", 5, 15, 50, 1, new[] { 50, 150, 500, 1, 2 })]
         [InlineData("eng", "ppm", 50, 150, 500, 1, new[] { 50, 150, 500, 0, 2 })]
+        [InlineData("eng", "ppm", 100, 300, 995, 1, new[] { 100, 300, 995, 0, 2 })]
+        [InlineData("eng", "ppm", 1000, 3000, 10000, 1, new[] { 100, 300, 1000, 3, 2 })]
         [InlineData("pol", "% zakresu", 50, 150, 500, 1, new[] { 50, 150, 500, 0, 0 })]
         public void Load_scales_the_outputs_by_unit_and_range(string language, string unit, int a1, int a2, int a3, double dzielnik, int[] outputs)
         {
