@@ -1123,16 +1123,16 @@ namespace MDD_256T
 
 
         /// <summary>
-        /// Custom accessors store handlers in onResetClick. The event is raised only at the end of
-        /// sendButton_Click, after the CRC is written.
+        /// Custom accessors store handlers in onSendNewConfig. The event is raised only at the end
+        /// of sendButton_Click, after the CRC is written.
         /// </summary>
         [Description("Zgłaszane, gdy wykona się funkcja przygotowująca ramkę do wysłania")]
         public event EventHandler sendNewConfig
         {
-            add { onResetClick += value; }
-            remove { onResetClick -= value; }
+            add { onSendNewConfig += value; }
+            remove { onSendNewConfig -= value; }
         }
-        private EventHandler onResetClick;
+        private EventHandler onSendNewConfig;
 
         private void sendButton_Click(object sender, EventArgs e)
         {
@@ -1298,7 +1298,7 @@ namespace MDD_256T
 
             // Subscribers read the public bytesToSend, which is complete with its CRC at this
             // point.
-            if (onResetClick != null) { onResetClick(this, e); }
+            if (onSendNewConfig != null) { onSendNewConfig(this, e); }
         }
 
         private void LOCKcheckBox_CheckedChanged(object sender, EventArgs e)
