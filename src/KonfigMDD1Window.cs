@@ -383,36 +383,36 @@ namespace MDD_256T
             {
 
                 #region FLASH_CONFIG_VERSION
-                MDD1_konfig1.FLASH_CONFIG_VERSION = bytesToDisplay[(int)TMS.FLASH_CONFIG_VERSION];
+                MDD1_konfig1.FLASH_CONFIG_VERSION = bytesToDisplay[TMS.FLASH_CONFIG_VERSION];
                 #endregion
                 #region FLASH_SLAVE_ADDR
-                MDD1_konfig1.FLASH_SLAVE_ADDR = bytesToDisplay[(int)TMS.FLASH_SLAVE_ADDR];
+                MDD1_konfig1.FLASH_SLAVE_ADDR = bytesToDisplay[TMS.FLASH_SLAVE_ADDR];
                 // adresNumericUpDown accepts 0–224, and an address above that throws here.
                 adresNumericUpDown.Value = MDD1_konfig1.FLASH_SLAVE_ADDR;
                 #endregion
                 #region FLASH_SERIAL_NR
                 // Multi-byte fields in the block are big-endian and are reversed before
                 // BitConverter. Example: bytes 00 BC 61 4E give serial 12345678.
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_SERIAL_NR + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_SERIAL_NR + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_SERIAL_NR + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_SERIAL_NR)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_SERIAL_NR + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_SERIAL_NR + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_SERIAL_NR + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_SERIAL_NR];
                 MDD1_konfig1.FLASH_SERIAL_NR = BitConverter.ToUInt32(tempfloat, 0);
                 #endregion
                 #region FLASH_HW_VERSION
-                MDD1_konfig1.FLASH_HW_VERSION = bytesToDisplay[(int)TMS.FLASH_HW_VERSION];
+                MDD1_konfig1.FLASH_HW_VERSION = bytesToDisplay[TMS.FLASH_HW_VERSION];
                 #endregion
                 #region FLASH_SW_VERSION
-                MDD1_konfig1.FLASH_SW_VERSION = bytesToDisplay[(int)TMS.FLASH_SW_VERSION];
+                MDD1_konfig1.FLASH_SW_VERSION = bytesToDisplay[TMS.FLASH_SW_VERSION];
                 #endregion
                 #region FLASH_PASSWORD
-                MDD1_konfig1.FLASH_PASSWORD3 = bytesToDisplay[(int)(TMS.FLASH_PASSWORD + 3)];
-                MDD1_konfig1.FLASH_PASSWORD2 = bytesToDisplay[(int)(TMS.FLASH_PASSWORD + 2)];
-                MDD1_konfig1.FLASH_PASSWORD1 = bytesToDisplay[(int)(TMS.FLASH_PASSWORD + 1)];
-                MDD1_konfig1.FLASH_PASSWORD0 = bytesToDisplay[(int)(TMS.FLASH_PASSWORD)];
+                MDD1_konfig1.FLASH_PASSWORD3 = bytesToDisplay[TMS.FLASH_PASSWORD + 3];
+                MDD1_konfig1.FLASH_PASSWORD2 = bytesToDisplay[TMS.FLASH_PASSWORD + 2];
+                MDD1_konfig1.FLASH_PASSWORD1 = bytesToDisplay[TMS.FLASH_PASSWORD + 1];
+                MDD1_konfig1.FLASH_PASSWORD0 = bytesToDisplay[TMS.FLASH_PASSWORD];
                 #endregion
                 #region FLASH_WORK_MODE
-                MDD1_konfig1.FLASH_WORK_MODE = bytesToDisplay[(int)TMS.FLASH_WORK_MODE];
+                MDD1_konfig1.FLASH_WORK_MODE = bytesToDisplay[TMS.FLASH_WORK_MODE];
                 if (MDD1_konfig1.FLASH_WORK_MODE == 1)
                 {
                     pamRadioButton.Checked = true;
@@ -441,8 +441,8 @@ namespace MDD_256T
                 #endregion
 
                 #region FLASH_USER_SETTINGS
-                MDD1_konfig1.FLASH_USER_SETTINGS = bytesToDisplay[(int)TMS.FLASH_USER_SETTINGS];
-                if (((bytesToDisplay[(int)TMS.FLASH_USER_SETTINGS]) & TMS.SET_USER_LEVELS) == TMS.SET_USER_LEVELS)
+                MDD1_konfig1.FLASH_USER_SETTINGS = bytesToDisplay[TMS.FLASH_USER_SETTINGS];
+                if (((bytesToDisplay[TMS.FLASH_USER_SETTINGS]) & TMS.SET_USER_LEVELS) == TMS.SET_USER_LEVELS)
                 {
                     stus = ParametersNamesTable[6];
                 }
@@ -451,7 +451,7 @@ namespace MDD_256T
                     stus = ParametersNamesTable[7];
                 }
 
-                if (((bytesToDisplay[(int)TMS.FLASH_USER_SETTINGS]) & TMS.SET_USER_LOCK) == TMS.SET_USER_LOCK)
+                if (((bytesToDisplay[TMS.FLASH_USER_SETTINGS]) & TMS.SET_USER_LOCK) == TMS.SET_USER_LOCK)
                 {
                     stlo = ParametersNamesTable[9]; ;
                 }
@@ -461,8 +461,8 @@ namespace MDD_256T
                 }
                 #endregion
                 #region FLASH_DEVICE_SETTINGS
-                MDD1_konfig1.FLASH_DEVICE_SETTINGS = bytesToDisplay[(int)TMS.FLASH_DEVICE_SETTINGS];
-                if (((bytesToDisplay[(int)TMS.FLASH_DEVICE_SETTINGS]) & TMS.DET_ON) == TMS.DET_ON)
+                MDD1_konfig1.FLASH_DEVICE_SETTINGS = bytesToDisplay[TMS.FLASH_DEVICE_SETTINGS];
+                if (((bytesToDisplay[TMS.FLASH_DEVICE_SETTINGS]) & TMS.DET_ON) == TMS.DET_ON)
                 {
                     stdet = ParametersNamesTable[12];
                     detOnRadioButton.Checked = true;
@@ -476,7 +476,7 @@ namespace MDD_256T
                 }
                 // A detector without the DET_P bit gets no threshold editor and is forced to
                 // automatic thresholds. The rows show "measuring" or "threshold".
-                if (((bytesToDisplay[(int)TMS.FLASH_DEVICE_SETTINGS]) & TMS.DET_P) == TMS.DET_P)
+                if (((bytesToDisplay[TMS.FLASH_DEVICE_SETTINGS]) & TMS.DET_P) == TMS.DET_P)
                 {
                     stusa = ParametersNamesTable[15];
                     progiGroupBox.Visible = true;
@@ -494,43 +494,43 @@ namespace MDD_256T
                 }
                 #endregion
                 #region FLASH_EVENT_SIZE
-                MDD1_konfig1.FLASH_EVENT_SIZE = bytesToDisplay[(int)TMS.FLASH_EVENT_SIZE];
+                MDD1_konfig1.FLASH_EVENT_SIZE = bytesToDisplay[TMS.FLASH_EVENT_SIZE];
                 #endregion
                 #region FLASH_OUTPUT_ON
                 // The 16-bit delay is big-endian: 01 2C gives 300 s. onDelayNumericUpDown accepts
                 // 3–300 and offDelayNumericUpDown 3–900, and NumericUpDown.Value throws outside
                 // its range.
-                temp16[0] = bytesToDisplay[(int)(TMS.FLASH_OUTPUT_ON + 1)];
-                temp16[1] = bytesToDisplay[(int)(TMS.FLASH_OUTPUT_ON)];
+                temp16[0] = bytesToDisplay[TMS.FLASH_OUTPUT_ON + 1];
+                temp16[1] = bytesToDisplay[TMS.FLASH_OUTPUT_ON];
                 MDD1_konfig1.FLASH_OUTPUT_ON = BitConverter.ToUInt16(temp16, 0);
                 onDelayNumericUpDown.Value = MDD1_konfig1.FLASH_OUTPUT_ON;
                 #endregion
                 #region FLASH_OUTPUT_OFF
-                temp16[0] = bytesToDisplay[(int)(TMS.FLASH_OUTPUT_OFF + 1)];
-                temp16[1] = bytesToDisplay[(int)(TMS.FLASH_OUTPUT_OFF)];
+                temp16[0] = bytesToDisplay[TMS.FLASH_OUTPUT_OFF + 1];
+                temp16[1] = bytesToDisplay[TMS.FLASH_OUTPUT_OFF];
                 MDD1_konfig1.FLASH_OUTPUT_OFF = BitConverter.ToUInt16(temp16, 0);
                 offDelayNumericUpDown.Value = MDD1_konfig1.FLASH_OUTPUT_OFF;
                 #endregion
                 #region FLASH_ALARM 1 2 i 3
                 // The alarms are big-endian IEEE single floats: 42 C8 00 00 gives 100.0.
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_ALARM1 + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_ALARM1 + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_ALARM1 + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_ALARM1)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_ALARM1 + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_ALARM1 + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_ALARM1 + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_ALARM1];
                 MDD1_konfig1.FLASH_ALARM1 = BitConverter.ToSingle(tempfloat, 0);
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_ALARM2 + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_ALARM2 + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_ALARM2 + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_ALARM2)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_ALARM2 + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_ALARM2 + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_ALARM2 + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_ALARM2];
                 MDD1_konfig1.FLASH_ALARM2 = BitConverter.ToSingle(tempfloat, 0);
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_ALARM3 + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_ALARM3 + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_ALARM3 + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_ALARM3)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_ALARM3 + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_ALARM3 + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_ALARM3 + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_ALARM3];
                 MDD1_konfig1.FLASH_ALARM3 = BitConverter.ToSingle(tempfloat, 0);
                 #endregion
                 #region FLASH_DEVICE_CODE
-                MDD1_konfig1.FLASH_DEVICE_CODE = bytesToDisplay[(int)TMS.FLASH_DEVICE_CODE];
+                MDD1_konfig1.FLASH_DEVICE_CODE = bytesToDisplay[TMS.FLASH_DEVICE_CODE];
                 // This replaces the localized title set by RefreshLanguageTexts, so it must run
                 // after Load has applied the language.
                 if (MDD1_konfig1.FLASH_DEVICE_CODE == 56)
@@ -543,7 +543,7 @@ namespace MDD_256T
                 }
                 #endregion
                 #region FLASH_UART_SETTINGS
-                MDD1_konfig1.FLASH_UART_SETTINGS = bytesToDisplay[(int)TMS.FLASH_UART_SETTINGS];
+                MDD1_konfig1.FLASH_UART_SETTINGS = bytesToDisplay[TMS.FLASH_UART_SETTINGS];
                 try
                 {
                     // Codes 1–3 map to combo indices 0–2, and code 0 gives -1, meaning no
@@ -558,26 +558,26 @@ namespace MDD_256T
                 }
                 #endregion
                 #region FLASH_ALARM_TYPE
-                MDD1_konfig1.FLASH_ALARM_TYPE = bytesToDisplay[(int)TMS.FLASH_ALARM_TYPE];
+                MDD1_konfig1.FLASH_ALARM_TYPE = bytesToDisplay[TMS.FLASH_ALARM_TYPE];
                 string stat = "";
                 try
                 {
                     // An alarm-type code past the table's end leaves the row empty.
-                    stat = TEXT_ALARM_TYPE[(int)bytesToDisplay[(int)TMS.FLASH_ALARM_TYPE]];
+                    stat = TEXT_ALARM_TYPE[bytesToDisplay[TMS.FLASH_ALARM_TYPE]];
                 }
                 catch { }
                 #endregion
                 #region FLASH_ALARM_DIR
-                MDD1_konfig1.FLASH_ALARM_DIR = bytesToDisplay[(int)TMS.FLASH_ALARM_DIR];
+                MDD1_konfig1.FLASH_ALARM_DIR = bytesToDisplay[TMS.FLASH_ALARM_DIR];
                 string a1 = "≥";
                 string a2 = "≥";
                 string a3 = "≥";
                 // The value 255 is treated as special, as the existing comment notes. All three
                 // thresholds are then shown as "≥", their falling flags cleared and their boxes
                 // unticked.
-                if (bytesToDisplay[(int)TMS.FLASH_ALARM_DIR] != 255)    //Wartości specjalne
+                if (bytesToDisplay[TMS.FLASH_ALARM_DIR] != 255)    //Wartości specjalne
                 {
-                    if ((bytesToDisplay[(int)TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM1_) == TMS._DOWN_ALARM1_)
+                    if ((bytesToDisplay[TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM1_) == TMS._DOWN_ALARM1_)
                     {
                         a1 = "<";
                         DirA1CheckBox.Checked = true;
@@ -589,7 +589,7 @@ namespace MDD_256T
                         DirA1CheckBox.Checked = false;
                         MDD1_konfig1.FLASH_ALARM_DIR_A1_DOWN = false;
                     }
-                    if ((bytesToDisplay[(int)TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM2_) == TMS._DOWN_ALARM2_)
+                    if ((bytesToDisplay[TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM2_) == TMS._DOWN_ALARM2_)
                     {
                         a2 = "<";
                         DirA2CheckBox.Checked = true;
@@ -601,7 +601,7 @@ namespace MDD_256T
                         DirA2CheckBox.Checked = false;
                         MDD1_konfig1.FLASH_ALARM_DIR_A2_DOWN = false;
                     }
-                    if ((bytesToDisplay[(int)TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM3_) == TMS._DOWN_ALARM3_)
+                    if ((bytesToDisplay[TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM3_) == TMS._DOWN_ALARM3_)
                     {
                         a3 = "<";
                         DirA3CheckBox.Checked = true;
@@ -625,19 +625,19 @@ namespace MDD_256T
                 }
                 #endregion
                 #region FLASH_RANGE
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_RANGE + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_RANGE + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_RANGE + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_RANGE)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_RANGE + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_RANGE + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_RANGE + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_RANGE];
                 MDD1_konfig1.FLASH_RANGE = BitConverter.ToSingle(tempfloat, 0);
                 #endregion
                 #region FLASH_TEXT_UNIT
                 // The text fields have fixed widths of 4 and 8 bytes in code page 1250. Padding
                 // bytes stay in the resulting strings.
-                MDD1_konfig1.FLASH_TEXT_UNIT = win1250.GetString(bytesToDisplay, (int)TMS.FLASH_TEXT_UNIT, 4);
+                MDD1_konfig1.FLASH_TEXT_UNIT = win1250.GetString(bytesToDisplay, TMS.FLASH_TEXT_UNIT, 4);
                 #endregion
                 #region FLASH_TEXT_GAS_TYPE
-                MDD1_konfig1.FLASH_TEXT_GAS_TYPE = win1250.GetString(bytesToDisplay, (int)TMS.FLASH_TEXT_GAS_TYPE, 8);
+                MDD1_konfig1.FLASH_TEXT_GAS_TYPE = win1250.GetString(bytesToDisplay, TMS.FLASH_TEXT_GAS_TYPE, 8);
                 #endregion
                 // This runs after the direction checkboxes were set above. Their CheckedChanged
                 // handlers compare against the previous trackbar values and may tick the
@@ -701,7 +701,7 @@ namespace MDD_256T
                 {
                     // Parity and work-mode texts are indexed directly by code, and slot 0 is
                     // blank. Codes past the table's end are shown as "?".
-                    item = new configItem { Parametr = ParametersNamesTable[2], Wartość = langParityTable[(int)MDD1_konfig1.FLASH_UART_SETTINGS] };
+                    item = new configItem { Parametr = ParametersNamesTable[2], Wartość = langParityTable[MDD1_konfig1.FLASH_UART_SETTINGS] };
                 }
                 catch
                 {
@@ -712,7 +712,7 @@ namespace MDD_256T
                 listaConfig.Add(item);
                 try
                 {
-                    item = new configItem { Parametr = ParametersNamesTable[4], Wartość = langWorkModesTable[(int)MDD1_konfig1.FLASH_WORK_MODE] };
+                    item = new configItem { Parametr = ParametersNamesTable[4], Wartość = langWorkModesTable[MDD1_konfig1.FLASH_WORK_MODE] };
                 }
                 catch
                 {
@@ -803,7 +803,7 @@ namespace MDD_256T
 
             // The sensor part is read whether or not the CRC check passed. An invalid block only
             // resets the detector's own controls.
-            MDD1_konfig1.FLASH_MS_STATUS = bytesToDisplay[(int)(TMS.FLASH_MS_STATUS)];
+            MDD1_konfig1.FLASH_MS_STATUS = bytesToDisplay[TMS.FLASH_MS_STATUS];
 
 
 
@@ -811,7 +811,7 @@ namespace MDD_256T
             if (MDD1_konfig1.FLASH_MS_STATUS == 0x01)
             {
                 // Sensor type comes from the DET_P bit of the sensor's own settings byte.
-                if (((bytesToDisplay[(int)TMS.FLASH_MS_DEV_SETTINGS]) & TMS.DET_P) == TMS.DET_P)
+                if (((bytesToDisplay[TMS.FLASH_MS_DEV_SETTINGS]) & TMS.DET_P) == TMS.DET_P)
                 {
                     MDD1_konfig1.FLASH_TEXT_DET_TYPE = ParametersNamesTable[15];
                 }
@@ -822,10 +822,10 @@ namespace MDD_256T
                 item = new configItem { Parametr = ParametersNamesTable[26], Wartość = MDD1_konfig1.FLASH_TEXT_DET_TYPE };
                 listaConfigShort.Add(item);
 
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_MS_SERIAL + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_MS_SERIAL + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_MS_SERIAL + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_MS_SERIAL)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_MS_SERIAL + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_MS_SERIAL + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_MS_SERIAL + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_MS_SERIAL];
                 MDD1_konfig1.FLASH_MS_SERIAL = BitConverter.ToUInt32(tempfloat, 0);
                 // Only serials strictly between 10000000 and 99999999 are shown. Others, including
                 // those two bounds, appear as "?".
@@ -838,9 +838,9 @@ namespace MDD_256T
                     item = new configItem { Parametr = ParametersNamesTable[3], Wartość = "?" };
                 }
                 listaConfigShort.Add(item);
-                MDD1_konfig1.FLASH_MS_TEXT_DEV_TYPE = win1250.GetString(bytesToDisplay, (int)TMS.FLASH_MS_TEXT_DEV_TYPE, 8);
-                MDD1_konfig1.FLASH_MS_TEXT_GAS_UNIT = win1250.GetString(bytesToDisplay, (int)TMS.FLASH_MS_TEXT_GAS_UNIT, 4);
-                MDD1_konfig1.FLASH_MS_TEXT_GAS_TYPE = win1250.GetString(bytesToDisplay, (int)TMS.FLASH_MS_TEXT_GAS_TYPE, 8);
+                MDD1_konfig1.FLASH_MS_TEXT_DEV_TYPE = win1250.GetString(bytesToDisplay, TMS.FLASH_MS_TEXT_DEV_TYPE, 8);
+                MDD1_konfig1.FLASH_MS_TEXT_GAS_UNIT = win1250.GetString(bytesToDisplay, TMS.FLASH_MS_TEXT_GAS_UNIT, 4);
+                MDD1_konfig1.FLASH_MS_TEXT_GAS_TYPE = win1250.GetString(bytesToDisplay, TMS.FLASH_MS_TEXT_GAS_TYPE, 8);
                 item = new configItem { Parametr = ParametersNamesTable[27], Wartość = MDD1_konfig1.FLASH_MS_TEXT_DEV_TYPE };
                 listaConfigShort.Add(item);
                 item = new configItem { Parametr = ParametersNamesTable[24], Wartość = MDD1_konfig1.FLASH_MS_TEXT_GAS_UNIT };
@@ -851,9 +851,9 @@ namespace MDD_256T
                 string b1 = "≥";
                 string b2 = "≥";
                 string b3 = "≥";
-                if (bytesToDisplay[(int)TMS.FLASH_MS_ALARM_DIR] != 255)
+                if (bytesToDisplay[TMS.FLASH_MS_ALARM_DIR] != 255)
                 {
-                    if ((bytesToDisplay[(int)TMS.FLASH_MS_ALARM_DIR] & TMS._DOWN_ALARM1_) == TMS._DOWN_ALARM1_)
+                    if ((bytesToDisplay[TMS.FLASH_MS_ALARM_DIR] & TMS._DOWN_ALARM1_) == TMS._DOWN_ALARM1_)
                     {
                         b1 = "<";
                         MDD1_konfig1.FLASH_MS_ALARM_DIR_A1_DOWN = true;
@@ -863,7 +863,7 @@ namespace MDD_256T
                         b1 = "≥";
                         MDD1_konfig1.FLASH_MS_ALARM_DIR_A1_DOWN = false;
                     }
-                    if ((bytesToDisplay[(int)TMS.FLASH_MS_ALARM_DIR] & TMS._DOWN_ALARM2_) == TMS._DOWN_ALARM2_)
+                    if ((bytesToDisplay[TMS.FLASH_MS_ALARM_DIR] & TMS._DOWN_ALARM2_) == TMS._DOWN_ALARM2_)
                     {
                         b2 = "<";
                         MDD1_konfig1.FLASH_MS_ALARM_DIR_A2_DOWN = true;
@@ -873,7 +873,7 @@ namespace MDD_256T
                         b2 = "≥";
                         MDD1_konfig1.FLASH_MS_ALARM_DIR_A2_DOWN = false;
                     }
-                    if ((bytesToDisplay[(int)TMS.FLASH_MS_ALARM_DIR] & TMS._DOWN_ALARM3_) == TMS._DOWN_ALARM3_)
+                    if ((bytesToDisplay[TMS.FLASH_MS_ALARM_DIR] & TMS._DOWN_ALARM3_) == TMS._DOWN_ALARM3_)
                     {
                         b3 = "<";
                         MDD1_konfig1.FLASH_MS_ALARM_DIR_A3_DOWN = true;
@@ -890,10 +890,10 @@ namespace MDD_256T
                     MDD1_konfig1.FLASH_MS_ALARM_DIR_A2_DOWN = false;
                     MDD1_konfig1.FLASH_MS_ALARM_DIR_A3_DOWN = false;
                 }
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_MS_RANGE + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_MS_RANGE + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_MS_RANGE + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_MS_RANGE)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_MS_RANGE + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_MS_RANGE + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_MS_RANGE + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_MS_RANGE];
                 MDD1_konfig1.FLASH_MS_RANGE = BitConverter.ToSingle(tempfloat, 0);
                 // These bands match the detector's but only set text precision. The slider
                 // multiplier is not changed here.
@@ -914,34 +914,34 @@ namespace MDD_256T
                 {
                     displayPrecisionMS = "0.00";
                 }
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM1 + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM1 + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM1 + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM1)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_MS_ALARM1 + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_MS_ALARM1 + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_MS_ALARM1 + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_MS_ALARM1];
                 MDD1_konfig1.FLASH_MS_ALARM1 = BitConverter.ToSingle(tempfloat, 0);
                 item = new configItem { Parametr = ParametersNamesTable[19], Wartość = b1 + MDD1_konfig1.FLASH_MS_ALARM1.ToString(displayPrecisionMS) };
                 listaConfigShort.Add(item);
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM2 + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM2 + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM2 + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM2)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_MS_ALARM2 + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_MS_ALARM2 + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_MS_ALARM2 + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_MS_ALARM2];
                 MDD1_konfig1.FLASH_MS_ALARM2 = BitConverter.ToSingle(tempfloat, 0);
                 item = new configItem { Parametr = ParametersNamesTable[20], Wartość = b2 + MDD1_konfig1.FLASH_MS_ALARM2.ToString(displayPrecisionMS) };
                 listaConfigShort.Add(item);
-                tempfloat[0] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM3 + 3)];
-                tempfloat[1] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM3 + 2)];
-                tempfloat[2] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM3 + 1)];
-                tempfloat[3] = bytesToDisplay[(int)(TMS.FLASH_MS_ALARM3)];
+                tempfloat[0] = bytesToDisplay[TMS.FLASH_MS_ALARM3 + 3];
+                tempfloat[1] = bytesToDisplay[TMS.FLASH_MS_ALARM3 + 2];
+                tempfloat[2] = bytesToDisplay[TMS.FLASH_MS_ALARM3 + 1];
+                tempfloat[3] = bytesToDisplay[TMS.FLASH_MS_ALARM3];
                 MDD1_konfig1.FLASH_MS_ALARM3 = BitConverter.ToSingle(tempfloat, 0);
                 item = new configItem { Parametr = ParametersNamesTable[21], Wartość = b3 + MDD1_konfig1.FLASH_MS_ALARM3.ToString(displayPrecisionMS) };
                 listaConfigShort.Add(item);
                 item = new configItem { Parametr = ParametersNamesTable[23], Wartość = MDD1_konfig1.FLASH_MS_RANGE.ToString(displayPrecisionMS) };
                 listaConfigShort.Add(item);
-                MDD1_konfig1.FLASH_MS_ALARM_TYPE = bytesToDisplay[(int)TMS.FLASH_MS_ALARM_TYPE];
+                MDD1_konfig1.FLASH_MS_ALARM_TYPE = bytesToDisplay[TMS.FLASH_MS_ALARM_TYPE];
                 string bstat = "";
                 try
                 {
-                    bstat = TEXT_ALARM_TYPE[(int)bytesToDisplay[(int)TMS.FLASH_MS_ALARM_TYPE]];
+                    bstat = TEXT_ALARM_TYPE[bytesToDisplay[TMS.FLASH_MS_ALARM_TYPE]];
                 }
                 catch { }
 
@@ -1168,52 +1168,52 @@ namespace MDD_256T
             if (ProgiUSERradioButton.Checked)
             {
                 bytes = BitConverter.GetBytes(fal1);
-                bytesToSend[(int)TMS.FLASH_ALARM1 + 3] = bytes[0];
-                bytesToSend[(int)TMS.FLASH_ALARM1 + 2] = bytes[1];
-                bytesToSend[(int)TMS.FLASH_ALARM1 + 1] = bytes[2];
-                bytesToSend[(int)TMS.FLASH_ALARM1] = bytes[3];
+                bytesToSend[TMS.FLASH_ALARM1 + 3] = bytes[0];
+                bytesToSend[TMS.FLASH_ALARM1 + 2] = bytes[1];
+                bytesToSend[TMS.FLASH_ALARM1 + 1] = bytes[2];
+                bytesToSend[TMS.FLASH_ALARM1] = bytes[3];
                 bytes = BitConverter.GetBytes(fal2);
-                bytesToSend[(int)TMS.FLASH_ALARM2 + 3] = bytes[0];
-                bytesToSend[(int)TMS.FLASH_ALARM2 + 2] = bytes[1];
-                bytesToSend[(int)TMS.FLASH_ALARM2 + 1] = bytes[2];
-                bytesToSend[(int)TMS.FLASH_ALARM2] = bytes[3];
+                bytesToSend[TMS.FLASH_ALARM2 + 3] = bytes[0];
+                bytesToSend[TMS.FLASH_ALARM2 + 2] = bytes[1];
+                bytesToSend[TMS.FLASH_ALARM2 + 1] = bytes[2];
+                bytesToSend[TMS.FLASH_ALARM2] = bytes[3];
                 bytes = BitConverter.GetBytes(fal3);
-                bytesToSend[(int)TMS.FLASH_ALARM3 + 3] = bytes[0];
-                bytesToSend[(int)TMS.FLASH_ALARM3 + 2] = bytes[1];
-                bytesToSend[(int)TMS.FLASH_ALARM3 + 1] = bytes[2];
-                bytesToSend[(int)TMS.FLASH_ALARM3] = bytes[3];
+                bytesToSend[TMS.FLASH_ALARM3 + 3] = bytes[0];
+                bytesToSend[TMS.FLASH_ALARM3 + 2] = bytes[1];
+                bytesToSend[TMS.FLASH_ALARM3 + 1] = bytes[2];
+                bytesToSend[TMS.FLASH_ALARM3] = bytes[3];
                 bytes = BitConverter.GetBytes(fran);
-                bytesToSend[(int)TMS.FLASH_RANGE + 3] = bytes[0];
-                bytesToSend[(int)TMS.FLASH_RANGE + 2] = bytes[1];
-                bytesToSend[(int)TMS.FLASH_RANGE + 1] = bytes[2];
-                bytesToSend[(int)TMS.FLASH_RANGE] = bytes[3];
+                bytesToSend[TMS.FLASH_RANGE + 3] = bytes[0];
+                bytesToSend[TMS.FLASH_RANGE + 2] = bytes[1];
+                bytesToSend[TMS.FLASH_RANGE + 1] = bytes[2];
+                bytesToSend[TMS.FLASH_RANGE] = bytes[3];
 
                 // Only bits 0x01, 0x02 and 0x04 (A1, A2, A3 falling) change. The other bits of the
                 // direction byte are kept.
                 if (DirA1CheckBox.Checked)
                 {
-                    bytesToSend[(int)TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[(int)TMS.FLASH_ALARM_DIR] | 0x01);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | 0x01);
                 }
                 else
                 {
-                    bytesToSend[(int)TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[(int)TMS.FLASH_ALARM_DIR] & 0xFE);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] & 0xFE);
                 }
 
                 if (DirA2CheckBox.Checked)
                 {
-                    bytesToSend[(int)TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[(int)TMS.FLASH_ALARM_DIR] | 0x02);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | 0x02);
                 }
                 else
                 {
-                    bytesToSend[(int)TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[(int)TMS.FLASH_ALARM_DIR] & 0xFD);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] & 0xFD);
                 }
                 if (DirA3CheckBox.Checked)
                 {
-                    bytesToSend[(int)TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[(int)TMS.FLASH_ALARM_DIR] | 0x04);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | 0x04);
                 }
                 else
                 {
-                    bytesToSend[(int)TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[(int)TMS.FLASH_ALARM_DIR] & 0xFB);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] & 0xFB);
                 }
             }
             #endregion
@@ -1221,65 +1221,65 @@ namespace MDD_256T
             {
                 // Choosing user thresholds also forces alarm type 1, which the type tables show as
                 // "immediate".
-                bytesToSend[(int)TMS.FLASH_USER_SETTINGS] |= 0x01;
-                bytesToSend[(int)TMS.FLASH_ALARM_TYPE] = 0x01;
+                bytesToSend[TMS.FLASH_USER_SETTINGS] |= 0x01;
+                bytesToSend[TMS.FLASH_ALARM_TYPE] = 0x01;
             }
             // Bit 0x02 is cleared on every send whatever LOCKcheckBox shows. Bit 0x01 ends up set
             // only for user thresholds.
-            bytesToSend[(int)TMS.FLASH_USER_SETTINGS] &= 0xFD;
+            bytesToSend[TMS.FLASH_USER_SETTINGS] &= 0xFD;
             if (!ProgiUSERradioButton.Checked)
             {
-                bytesToSend[(int)TMS.FLASH_USER_SETTINGS] &= 0xFE;
+                bytesToSend[TMS.FLASH_USER_SETTINGS] &= 0xFE;
             }
 
             if (detOnRadioButton.Checked)
             {
-                bytesToSend[(int)TMS.FLASH_DEVICE_SETTINGS] |= 0x01;
+                bytesToSend[TMS.FLASH_DEVICE_SETTINGS] |= 0x01;
             }
             else
             {
-                bytesToSend[(int)TMS.FLASH_DEVICE_SETTINGS] &= 0xFE;
+                bytesToSend[TMS.FLASH_DEVICE_SETTINGS] &= 0xFE;
             }
 
             // With nothing selected, the device's parity byte is kept. The combo index is one less
             // than the code, so index 0 becomes code 1.
             if (parityComboBox.SelectedIndex >= 0)
             {
-                bytesToSend[(int)TMS.FLASH_UART_SETTINGS] = (byte)(parityComboBox.SelectedIndex + 1);
+                bytesToSend[TMS.FLASH_UART_SETTINGS] = (byte)(parityComboBox.SelectedIndex + 1);
             }
 
 
             if (pamRadioButton.Checked)
             {
-                bytesToSend[(int)TMS.FLASH_WORK_MODE] = (byte)1;
+                bytesToSend[TMS.FLASH_WORK_MODE] = 1;
             }
             else if (bezPamRadioButton.Checked)
             {
-                bytesToSend[(int)TMS.FLASH_WORK_MODE] = (byte)2;
+                bytesToSend[TMS.FLASH_WORK_MODE] = 2;
             }
             else if (podtRadioButton.Checked)
             {
-                bytesToSend[(int)TMS.FLASH_WORK_MODE] = (byte)4;
+                bytesToSend[TMS.FLASH_WORK_MODE] = 4;
             }
             else
             {
                 // With no mode ticked, mode 1 is sent. A device holding another code is therefore
                 // switched to 1.
-                bytesToSend[(int)TMS.FLASH_WORK_MODE] = (byte)1;
+                bytesToSend[TMS.FLASH_WORK_MODE] = 1;
             }
 
             byte[] temp16 = new byte[2];
             // Delays are written big-endian: 300 becomes bytes 01 2C at offset and offset+1. The
             // up/down controls limit them to 3–300 and 3–900, so they always fit a UInt16.
             temp16 = BitConverter.GetBytes((UInt16)onDelayNumericUpDown.Value);
-            bytesToSend[(int)(TMS.FLASH_OUTPUT_ON + 1)] = temp16[0];
-            bytesToSend[(int)(TMS.FLASH_OUTPUT_ON)] = temp16[1];
+            bytesToSend[TMS.FLASH_OUTPUT_ON + 1] = temp16[0];
+            bytesToSend[TMS.FLASH_OUTPUT_ON] = temp16[1];
             temp16 = BitConverter.GetBytes((UInt16)offDelayNumericUpDown.Value);
-            bytesToSend[(int)(TMS.FLASH_OUTPUT_OFF + 1)] = temp16[0];
-            bytesToSend[(int)(TMS.FLASH_OUTPUT_OFF)] = temp16[1];
+            bytesToSend[TMS.FLASH_OUTPUT_OFF + 1] = temp16[0];
+            bytesToSend[TMS.FLASH_OUTPUT_OFF] = temp16[1];
 
             MDD1_konfig1.FLASH_SLAVE_ADDR = (byte)adresNumericUpDown.Value;
-            bytesToSend[(int)TMS.FLASH_SLAVE_ADDR] = MDD1_konfig1.FLASH_SLAVE_ADDR;
+            bytesToSend[TMS.FLASH_SLAVE_ADDR] = MDD1_konfig1.FLASH_SLAVE_ADDR;
 
             // The CRC must be computed after every field edit above. Any byte changed later would
             // make the frame fail the same check displayData applies.
@@ -1291,8 +1291,8 @@ namespace MDD_256T
             }
             byte[] crcTable = BitConverter.GetBytes(CRC.Crc16Silabs(bytesToCalculatecrc, bytesToCalculatecrc.Length));
 
-            bytesToSend[bytesToCalculatecrc.Length] = (byte)(crcTable[1]);
-            bytesToSend[bytesToCalculatecrc.Length + 1] = (byte)(crcTable[0]);
+            bytesToSend[bytesToCalculatecrc.Length] = crcTable[1];
+            bytesToSend[bytesToCalculatecrc.Length + 1] = crcTable[0];
 
             #endregion
 
