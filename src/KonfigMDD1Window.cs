@@ -357,7 +357,7 @@ namespace MDD_256T
             #endregion
             configItem item;
             bool wasCRCok = false;          // informacja, czy CRC jest OK
-            byte[] bytesToCalculatecrc = new byte[62];
+            byte[] bytesToCalculatecrc = new byte[TMS.FLASH_CRC_HI];
             sendButton.Enabled = false;     //blokujemy do momentu wykrycia prawidłowego zestawu w buforze odbiorczym
 
 
@@ -643,7 +643,7 @@ namespace MDD_256T
                 // handlers compare against the previous trackbar values and may tick the
                 // user-thresholds radio, so the device's bit 0 must be applied last to decide the
                 // final choice.
-                if ((MDD1_konfig1.FLASH_USER_SETTINGS & (byte)1) == 1) //progi definiowane przez użytkownika
+                if ((MDD1_konfig1.FLASH_USER_SETTINGS & TMS.SET_USER_LEVELS) == TMS.SET_USER_LEVELS) //progi definiowane przez użytkownika
                 {
                     ProgiUSERradioButton.Checked = true;
                     ProgiAutoMSradioButton.Checked = false;
@@ -655,7 +655,7 @@ namespace MDD_256T
                     ProgiAutoMSradioButton.Checked = true;
                     progiGroupBox.Enabled = false;
                 }
-                if ((MDD1_konfig1.FLASH_USER_SETTINGS & (byte)2) == 2) //blokada ustawień
+                if ((MDD1_konfig1.FLASH_USER_SETTINGS & TMS.SET_USER_LOCK) == TMS.SET_USER_LOCK) //blokada ustawień
                 {
                     LOCKcheckBox.Checked = true;
                 }
@@ -1192,7 +1192,7 @@ namespace MDD_256T
                 // direction byte are kept.
                 if (DirA1CheckBox.Checked)
                 {
-                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | 0x01);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | TMS._DOWN_ALARM1_);
                 }
                 else
                 {
@@ -1201,7 +1201,7 @@ namespace MDD_256T
 
                 if (DirA2CheckBox.Checked)
                 {
-                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | 0x02);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | TMS._DOWN_ALARM2_);
                 }
                 else
                 {
@@ -1209,7 +1209,7 @@ namespace MDD_256T
                 }
                 if (DirA3CheckBox.Checked)
                 {
-                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | 0x04);
+                    bytesToSend[TMS.FLASH_ALARM_DIR] = (byte)(bytesToSend[TMS.FLASH_ALARM_DIR] | TMS._DOWN_ALARM3_);
                 }
                 else
                 {
@@ -1221,8 +1221,8 @@ namespace MDD_256T
             {
                 // Choosing user thresholds also forces alarm type 1, which the type tables show as
                 // "immediate".
-                bytesToSend[TMS.FLASH_USER_SETTINGS] |= 0x01;
-                bytesToSend[TMS.FLASH_ALARM_TYPE] = 0x01;
+                bytesToSend[TMS.FLASH_USER_SETTINGS] |= TMS.SET_USER_LEVELS;
+                bytesToSend[TMS.FLASH_ALARM_TYPE] = TMS._A1_A2_A3_;
             }
             // Bit 0x02 is cleared on every send whatever LOCKcheckBox shows. Bit 0x01 ends up set
             // only for user thresholds.
@@ -1234,7 +1234,7 @@ namespace MDD_256T
 
             if (detOnRadioButton.Checked)
             {
-                bytesToSend[TMS.FLASH_DEVICE_SETTINGS] |= 0x01;
+                bytesToSend[TMS.FLASH_DEVICE_SETTINGS] |= TMS.DET_ON;
             }
             else
             {
