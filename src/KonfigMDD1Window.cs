@@ -453,11 +453,11 @@ namespace MDD_256T
 
                 if (((bytesToDisplay[TMS.FLASH_USER_SETTINGS]) & TMS.SET_USER_LOCK) == TMS.SET_USER_LOCK)
                 {
-                    stlo = ParametersNamesTable[9]; ;
+                    stlo = ParametersNamesTable[9];
                 }
                 else
                 {
-                    stlo = ParametersNamesTable[10]; ;
+                    stlo = ParametersNamesTable[10];
                 }
                 #endregion
                 #region FLASH_DEVICE_SETTINGS

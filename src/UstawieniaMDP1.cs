@@ -206,8 +206,8 @@ namespace MDD_256T
                 double A1double = (A1) / dzielnik;
 
                 
-                trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	            trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	            trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                 #region obSluga jednostki %obj
                 if (jednostka == "%v/v")
@@ -253,8 +253,8 @@ namespace MDD_256T
                         A1label.Text = (trackBar3.Value / 10.0).ToString();
                         A2label.Text = (trackBar2.Value / 10.0).ToString();
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         // This undoes the swap from the top so that OA1 and OA2 keep the device's
                         // order. Every branch below does the same.
@@ -286,13 +286,13 @@ namespace MDD_256T
                         trackBar2.Minimum = (int)(zakresValue * 0.02 * 10);
                         trackBar2.Maximum = zakresValue * 10;
                         trackBar2.Value = (int)(A2double * 10);
-                        trackBar3.Minimum = (int)(zakresValue * 0.02 * 10); ;
+                        trackBar3.Minimum = (int)(zakresValue * 0.02 * 10);
                         // trackBar2.Value must be set before this line. It caps A1 at the current
                         // A2, so A1 can never be chosen above A2.
                         trackBar3.Maximum = trackBar2.Value;
                         trackBar3.Value = (int)(A1double * 10);
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
                         minA2.Text = ((double)(trackBar2.Minimum) / 10).ToString("0.0");
                         maxA2.Text = ((double)(trackBar2.Maximum) / 10).ToString("0.0");
                         maxA1.Text = ((double)(trackBar3.Maximum) / 10).ToString("0.0");
@@ -330,8 +330,8 @@ namespace MDD_256T
                         trackBar3.Minimum = (int)(zakresValue * 0.02 * 10);
                         trackBar3.Maximum = trackBar2.Value;
                         trackBar3.Value = (int)(A1double * 100);
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
                         minA2.Text = ((double)(trackBar2.Minimum) / 100).ToString("0.00");
                         maxA2.Text = ((double)(trackBar2.Maximum) / 100).ToString("0.00");
                         maxA1.Text = ((double)(trackBar3.Maximum) / 100).ToString("0.00");
@@ -391,8 +391,8 @@ namespace MDD_256T
                         A1label.Text = (trackBar3.Value / 10.0).ToString();
                         A2label.Text = (trackBar2.Value / 10.0).ToString();
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         if (Down)
                         {
@@ -429,8 +429,8 @@ namespace MDD_256T
                         A1label.Text = (trackBar3.Value / 10.0).ToString("0.0");
                         A2label.Text = (trackBar2.Value / 10.0).ToString("0.0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
                         minA2.Text = ((double)(trackBar2.Minimum) / 10).ToString("0.0");
                         maxA2.Text = ((double)(trackBar2.Maximum) / 10).ToString("0.0");
                         maxA1.Text = ((double)(trackBar3.Maximum) / 10).ToString("0.0");
@@ -485,8 +485,8 @@ namespace MDD_256T
                         minA1.Text = ((int)(A3double * 0.02)).ToString("0");
                         maxA1.Text = (A2double).ToString("0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         if (Down)
                         {
@@ -542,8 +542,8 @@ namespace MDD_256T
                         minA1.Text = (trackBar3.Minimum).ToString();
                         maxA1.Text = (A2double).ToString("0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         if (Down)
                         {
@@ -577,8 +577,8 @@ namespace MDD_256T
                         minA1.Text = ((double)(trackBar3.Minimum) / 10).ToString("0.0");
                         maxA1.Text = (A2double).ToString("0.0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         if (Down)
                         {
@@ -612,8 +612,8 @@ namespace MDD_256T
                         minA1.Text = ((double)(trackBar3.Minimum) / 100).ToString("0.00");
                         maxA1.Text = (A2double).ToString("0.00");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         if (Down)
                         {
@@ -665,10 +665,10 @@ namespace MDD_256T
                         // Example: zakresValue 50 gives 10, shown as 0.10.
                         trackBar2.Minimum = (int)(zakresValue * 0.02 * 10);
                         trackBar2.Maximum = zakresValue * 10;
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-                        trackBar3.Minimum = (int)(zakresValue * 0.02 * 10); ;
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+                        trackBar3.Minimum = (int)(zakresValue * 0.02 * 10);
                         trackBar3.Maximum = trackBar2.Value;
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
                         minA2.Text = ((double)(trackBar2.Minimum) / 100).ToString("0.00");
                         maxA2.Text = ((double)(trackBar2.Maximum) / 100).ToString("0.00");
                         maxA1.Text = ((double)(trackBar3.Maximum) / 100).ToString("0.00");
@@ -703,7 +703,7 @@ namespace MDD_256T
                                 minA2.Text = "2";
                                 maxA2.Text = "100";
                                 // Integer division truncates the label, so Value 305 shows 30.
-                                maxA1.Text = ((int)(trackBar2.Value / 10)).ToString("0");
+                                maxA1.Text = (trackBar2.Value / 10).ToString("0");
                                 minA1.Text = "2";
                                 resolution10 = false;
                                 resolution100 = false;
@@ -718,8 +718,8 @@ namespace MDD_256T
                                 A1label.Text = ((int)(trackBar3.Value / 10.0)).ToString("0");
                                 A2label.Text = ((int)(trackBar2.Value / 10.0)).ToString("0");
 
-                                trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                            trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                                trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                            trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                                 // The output is whole percent, truncated. Example: Value 305 gives
                                 // OA1 = 30.
@@ -745,10 +745,10 @@ namespace MDD_256T
                                 trackBar3.SmallChange = 1;
                                 trackBar2.Minimum = (int)(zakresValue * 0.02 * 10);
                                 trackBar2.Maximum = zakresValue * 10;
-                                trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
+                                trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
                                 trackBar3.Minimum = (int)(zakresValue * 0.02 * 10);
                                 trackBar3.Maximum = trackBar2.Value;
-	                            trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+	                            trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
                                 minA2.Text = ((double)(trackBar2.Minimum) / 10).ToString("0.0");
                                 maxA2.Text = ((double)(trackBar2.Maximum) / 10).ToString("0.0");
                                 maxA1.Text = ((double)(trackBar3.Maximum) / 10).ToString("0.0");
@@ -784,7 +784,7 @@ namespace MDD_256T
                     {
                         minA2.Text = "2";
                         maxA2.Text = "100";
-                        maxA1.Text = ((int)(trackBar2.Value / 10)).ToString("0");
+                        maxA1.Text = (trackBar2.Value / 10).ToString("0");
                         minA1.Text = "2";
                         resolution10 = false;
                         resolution100 = false;
@@ -797,8 +797,8 @@ namespace MDD_256T
                         A1label.Text = ((int)(trackBar3.Value / 10.0)).ToString();
                         A2label.Text = ((int)(trackBar2.Value / 10.0)).ToString();
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         OA1 = (int)(trackBar3.Value / 10.0);
                         OA2 = (int)(trackBar2.Value / 10.0);
@@ -832,8 +832,8 @@ namespace MDD_256T
                         A1label.Text = (trackBar3.Value / 10.0).ToString("0.0");
                         A2label.Text = (trackBar2.Value / 10.0).ToString("0.0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
                         minA2.Text = ((double)(trackBar2.Minimum) / 10).ToString("0.0");
                         maxA2.Text = ((double)(trackBar2.Maximum) / 10).ToString("0.0");
                         maxA1.Text = ((double)(trackBar3.Maximum) / 10).ToString("0.0");
@@ -898,8 +898,8 @@ namespace MDD_256T
                         minA1.Text = ((double)(trackBar3.Minimum) / 10).ToString("0.0");
                         maxA1.Text = ((double)(trackBar2.Value) / 10).ToString("0.0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         OA1 = trackBar3.Value;
                         OA2 = trackBar2.Value;
@@ -929,8 +929,8 @@ namespace MDD_256T
                         minA1.Text = ((double)(trackBar2.Minimum) * 10).ToString("0");
                         maxA1.Text = ((double)(trackBar2.Value) * 10).ToString("0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         OA1 = trackBar3.Value;
                         OA2 = trackBar2.Value;
@@ -960,8 +960,8 @@ namespace MDD_256T
                         minA1.Text = (trackBar3.Minimum).ToString();
                         maxA1.Text = ((double)(trackBar2.Value)).ToString("0");
 
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         OA1 = trackBar3.Value;
                         OA2 = trackBar2.Value;
@@ -990,8 +990,8 @@ namespace MDD_256T
                         maxA2.Text = ((double)zakresValue / 10).ToString("0.00");
                         minA1.Text = ((double)(trackBar3.Minimum) / 100).ToString("0.00");
                         maxA1.Text = ((double)(trackBar2.Value) / 100).ToString("0.00");
-                        trackBar2.TickFrequency = (int)((trackBar2.Maximum - trackBar2.Minimum) / 10);
-	                    trackBar3.TickFrequency = (int)((trackBar3.Maximum - trackBar3.Minimum) / 10);
+                        trackBar2.TickFrequency = (trackBar2.Maximum - trackBar2.Minimum) / 10;
+	                    trackBar3.TickFrequency = (trackBar3.Maximum - trackBar3.Minimum) / 10;
 
                         OA1 = trackBar3.Value;
                         OA2 = trackBar2.Value;
