@@ -572,9 +572,8 @@ namespace MDD_256T
                 string a1 = "≥";
                 string a2 = "≥";
                 string a3 = "≥";
-                // The value 255 is treated as special, as the existing comment notes. All three
-                // thresholds are then shown as "≥", their falling flags cleared and their boxes
-                // unticked.
+                // The value 255 is special: all three thresholds are then shown as "≥", their
+                // falling flags cleared and their boxes unticked.
                 if (bytesToDisplay[TMS.FLASH_ALARM_DIR] != 255)    //Wartości specjalne
                 {
                     if ((bytesToDisplay[TMS.FLASH_ALARM_DIR] & TMS._DOWN_ALARM1_) == TMS._DOWN_ALARM1_)
