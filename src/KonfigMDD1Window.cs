@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -1149,7 +1148,6 @@ namespace MDD_256T
             float fal2 = MDD1_konfig1.FLASH_ALARM2;
             float fal3 = MDD1_konfig1.FLASH_ALARM3;
             float fran = MDD1_konfig1.FLASH_ALARM3;
-            CultureInfo cur = CultureInfo.CurrentCulture;
             try
             {
                 fal1 = (float)(trackBarA1.Value / multiplier);
